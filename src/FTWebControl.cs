@@ -1,0 +1,12 @@
+using System.Web.UI.WebControls;
+
+namespace FTWebControl
+{
+    public class FTWebRequiredFieldValidator : RequiredFieldValidator
+    {
+    }
+
+    public class FTWebRegularExpressionValidator : RegularExpressionValidator
+    {
+    }
+}
