@@ -30,7 +30,7 @@ lacks()
 logon()
 {
     page=$(curl -s -b $jar -c $jar $url)
-    state=$(grep -o '__[A-Z]*" value="[^"]*' <<< "$page" | sed 's/" value="/=/' | sed 's/^/--data-urlencode /')
+    state=$(grep -o '__[A-Z]*" value="[^"]*' <<< "$page" | sed 's/" value="/=/; s/^/--data-urlencode /')
     page=$(curl -s -i -b $jar -c $jar $state -d btnLogin=Log+in --data-urlencode "login\$txtGroupID=$1" \
         --data-urlencode "login\$txtClientID=$2" --data-urlencode "login\$txtPassword=$3" "${@:4}" $url)
 }
