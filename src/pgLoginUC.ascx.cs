@@ -81,11 +81,11 @@ public partial class PGLoginUC : BaseUC
         // remembered logon. Each box is left as it is when its cookie is absent.
         HttpCookie clientIDCookie = HttpRequestManager.getCookie("NetNetClientID");
         HttpCookie groupIdCookie = HttpRequestManager.getCookie("NetNetGroupIdCookie");
-        if ((clientIDCookie != null))
+        if (clientIDCookie != null)
         {
             this.txtClientID.Value = clientIDCookie.Value;
         }
-        if ((groupIdCookie != null))
+        if (groupIdCookie != null)
         {
             this.txtGroupID.Value = groupIdCookie.Value;
         }
